@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ArrowEffect : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		// Loops scale x down to 0.98 and back without end, as a gentle pulse.
+		iTween.ScaleTo(gameObject,iTween.Hash("x",0.98,"loopType" , iTween.LoopType.pingPong , "speed",0.1f, "easeType", iTween.EaseType.linear));
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

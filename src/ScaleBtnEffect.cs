@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ScaleBtnEffect : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		// Pulses to 1.1 scale and back every 0.5 s. The elastic ease overshoots on each leg.
+		iTween.ScaleTo(gameObject, iTween.Hash ("x", 1.1f ,"y", 1.1f  , "time" , 0.5f ,"easetype", iTween.EaseType.easeOutElastic ,"loopType", iTween.LoopType.pingPong));
+	}
+}
