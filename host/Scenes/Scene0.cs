@@ -1,0 +1,26 @@
+using UnityEngine;
+
+static partial class SceneTable
+{
+    /// <summary>MainMenu: the menu waits off screen until the logo has played.</summary>
+    static void Scene0()
+    {
+        Obj("MainMenu", 0, 10).AddComponent<MainMenu>();
+        Obj("Title", 0, 5, "MainMenu");
+        Obj("PlayBtn", -0.4f, -6, "MainMenu");
+        Obj("RateBtn", 1.68f, -6, "MainMenu");
+        Obj("LogoObject").AddComponent<Logo>();
+        GameObject sound = Obj("BgSound");
+        sound.AddComponent<AudioSource>();
+        sound.AddComponent<BgSoundController>();
+        TsAdsManager ads = Obj("AdsManager").AddComponent<TsAdsManager>();
+        ads.PSBannerID = "menu-banner-id";
+        ads.PSInterstitialID = "menu-interstitial-id";
+        ads.PSUnityID = "menu-unity-id";
+        ads.GooglePackage = "com.example.schoolbuilder";
+        ads.BannerPosition = AMPosition.Bottom;
+        ads.GameAccount = AccountName.SelvaLin;
+        Button("PlayBtn", "MainMenu", "", "Play");
+        Button("RateBtn", "MainMenu", "", "Rate");
+    }
+}

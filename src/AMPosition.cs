@@ -1,0 +1,2 @@
+/// <summary>Where TsAdsManager puts the banner.</summary>
+public enum AMPosition { Top, Bottom }

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Anims : MonoBehaviour
+{
+    public int WaterNumCounter = 1;
+}

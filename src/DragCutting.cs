@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[RequireComponent(typeof(BoxCollider))]
+public class DragCutting : MonoBehaviour
+{
+}
