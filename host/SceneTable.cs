@@ -14,6 +14,14 @@ static partial class SceneTable
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
+        // The ads manager is in every scene; its Start sets the ad ids once for the whole game.
+        TsAdsManager ads = Obj("AdsManager").AddComponent<TsAdsManager>();
+        ads.PSBannerID = "game-banner-id";
+        ads.PSInterstitialID = "game-interstitial-id";
+        ads.PSUnityID = "game-unity-id";
+        ads.GooglePackage = "com.example.schoolbuilder";
+        ads.BannerPosition = AMPosition.Bottom;
+        ads.GameAccount = AccountName.SelvaLin;
         MethodInfo scene = typeof(SceneTable).GetMethod("Scene" + index, BindingFlags.Static | BindingFlags.NonPublic);
         if (scene != null) scene.Invoke(null, null);
     }

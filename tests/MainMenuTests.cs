@@ -15,7 +15,7 @@ public class MainMenuTests
         Assert.Equal(new[] { "scene 0", "scene 1", "scene 0", "scene 1" }, HostRun.Lines(o, "scene "));
         // The second visit skips the logo: the menu is in place at once, and the music goes on.
         Assert.StartsWith("MainMenu pos (0.00, 0.00, 0.00)", HostRun.Lines(o, "MainMenu pos")[0]);
-        Assert.Single(HostRun.Lines(o, "ad: banner menu-banner-id SmartBanner"));
+        Assert.Single(HostRun.Lines(o, "ad: banner game-banner-id SmartBanner"));
         Assert.EndsWith("playing True", HostRun.Lines(o, "BgSound pos")[0].Trim());
     }
 }

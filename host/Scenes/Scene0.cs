@@ -13,13 +13,6 @@ static partial class SceneTable
         GameObject sound = Obj("BgSound");
         sound.AddComponent<AudioSource>();
         sound.AddComponent<BgSoundController>();
-        TsAdsManager ads = Obj("AdsManager").AddComponent<TsAdsManager>();
-        ads.PSBannerID = "menu-banner-id";
-        ads.PSInterstitialID = "menu-interstitial-id";
-        ads.PSUnityID = "menu-unity-id";
-        ads.GooglePackage = "com.example.schoolbuilder";
-        ads.BannerPosition = AMPosition.Bottom;
-        ads.GameAccount = AccountName.SelvaLin;
         Button("PlayBtn", "MainMenu", "", "Play");
         Button("RateBtn", "MainMenu", "", "Rate");
     }
