@@ -2,7 +2,7 @@
 // the main menu) from the scene table, runs frames, and turns the commands it reads from standard
 // input, one a line, into touches, drags and contacts:
 //   tap NAME | press NAME | release NAME | drag NAME X Y | hit A B | stay A B SECONDS
-//   scene N | wait SECONDS | print NAME | print GameManager.FIELD | add NAME TYPE
+//   scene N | wait SECONDS | print NAME | print GameManager.FIELD | add NAME TYPE [FIELD=VALUE...]
 using System;
 using System.Globalization;
 using System.Linq;
@@ -64,12 +64,23 @@ static class Program
             case "scene": SceneManager.LoadScene(int.Parse(w[1])); break;
             case "wait": Engine.Wait(F(w[1])); break;
             case "print": Print(w[1]); break;
-            case "add":
-                Type type = typeof(GameManager).Assembly.GetType(w[2]) ?? typeof(GameObject).Assembly.GetType(w[2]);
-                if (type == null) Console.WriteLine("add: no type " + w[2]);
-                else (Engine.Lookup(w[1]) ?? new GameObject(w[1])).AddComponent(type);
-                break;
+            case "add": Add(w); break;
             default: Console.WriteLine("? " + string.Join(" ", w)); break;
+        }
+    }
+
+    /// <summary>Add Component, with the inspector's FIELD=VALUE settings (a number, or an object's name for a Transform).</summary>
+    static void Add(string[] w)
+    {
+        Type type = typeof(GameManager).Assembly.GetType(w[2]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + w[2]);
+        if (type == null) { Console.WriteLine("add: no type " + w[2]); return; }
+        GameObject go = Engine.Lookup(w[1]) ?? new GameObject(w[1]);
+        Component c = go.AddComponent(type);
+        foreach (string setting in w.Skip(3))
+        {
+            string[] kv = setting.Split('=');
+            FieldInfo f = type.GetField(kv[0]);
+            f.SetValue(c, f.FieldType == typeof(Transform) ? Need(kv[1]).transform : Convert.ChangeType(F(kv[1]), f.FieldType));
         }
     }
 
