@@ -314,6 +314,7 @@ public class Drilling : MonoBehaviour
 	/// </summary>
 	void LasdDrillBM()
 	{		
+		ITween.ChangeSprite ("Drill","drilli-1");
 		GameObject.Find("DrillS").GetComponent<AudioSource>().Stop();
 		GameObject.Find("TaskP"+Random.Range(1,18)).GetComponent<ParticleSystem>().Play();
 		GameObject.Find("Front"+Random.Range(1,8)).GetComponent<AudioSource>().Play();
