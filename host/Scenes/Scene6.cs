@@ -13,10 +13,10 @@ static partial class SceneTable
         foreach (string d in new[] { "DummyWindow", "DummyDoor", "DummyBalcony", "DummyDeco" }) Obj(d, 0, -6, "tk2dCamera");
         // The empty slots, hidden until a dummy is dragged over them: three windows in each camera view.
         float[] cx = { 0, 4.05f, 4.05f, -4.66f }, cy = { 0, -3.04f, 1.18f, 1.18f };
-        for (int i = 0; i < 12; i++) Slot("WindowSet" + (i + 1), cx[i / 3] - 2 + i % 3 * 2, cy[i / 3] + 1.5f);
-        Slot("Door", -0.62f, -3.5f);
-        Slot("BalCony", -0.62f, 1.5f);
-        for (int i = 0; i < 6; i++) Slot("TopSmallW" + (i + 1), (i < 3 ? -4.58f : 4.32f) - 2 + i % 3 * 2, (i < 3 ? 2.37f : 2.78f) + 1.5f);
+        for (int i = 0; i < 12; i++) Hidden("WindowSet" + (i + 1), cx[i / 3] - 2 + i % 3 * 2, cy[i / 3] + 1.5f);
+        Hidden("Door", -0.62f, -3.5f);
+        Hidden("BalCony", -0.62f, 1.5f);
+        for (int i = 0; i < 6; i++) Hidden("TopSmallW" + (i + 1), (i < 3 ? -4.58f : 4.32f) - 2 + i % 3 * 2, (i < 3 ? 2.37f : 2.78f) + 1.5f);
         Button("WindowBtn", "Scene11", "", "WindowP");
         Button("DoorBtn", "Scene11", "", "DoorP");
         Button("BalconyBtn", "Scene11", "", "BalconyP");
@@ -32,7 +32,7 @@ static partial class SceneTable
         Button("NextBtn", "Scene11", "", "NextScene");
     }
 
-    static void Slot(string name, float x, float y)
+    static void Hidden(string name, float x, float y)
     {
         Obj(name, x, y).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
     }
