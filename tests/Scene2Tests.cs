@@ -21,7 +21,7 @@ public class Scene2Tests
         string o = HostRun.Run(2, c.ToArray());
 
         Assert.DoesNotContain("exception in", o);
-        Assert.Contains("ad: interstitial  load", o);
+        Assert.Equal(2, HostRun.Lines(o, "ad: interstitial game-interstitial-id load").Length);
         for (int i = 1; i <= 6; i++) Assert.Contains("scale (0.54, 0.54, 1.00)", HostRun.Lines(o, "Mud" + i + " pos")[0]);
         string[] drill = HostRun.Lines(o, "Drill pos");
         Assert.Equal(7, drill.Count(l => l.Contains("sprite drilli-1")));

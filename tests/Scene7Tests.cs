@@ -41,7 +41,7 @@ public class Scene7Tests
         Assert.Contains("GameManager.Front1Paint = 2", o);
         Assert.Contains("GameManager.Front4Paint = 3", o);
         Assert.DoesNotContain("exception in", o);
-        Assert.Contains("ad: interstitial menu-interstitial-id show", o);
+        Assert.Contains("ad: interstitial game-interstitial-id show", o);
         Assert.Equal(new[] { "scene 0", "scene 7", "scene 8" }, HostRun.Lines(o, "scene "));
     }
 }
