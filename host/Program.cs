@@ -135,6 +135,7 @@ static class Program
         tk2dButton button = go.GetComponents<tk2dButton>().FirstOrDefault();
         Collider collider = go.GetComponents<Collider>().FirstOrDefault();
         AudioSource audio = go.GetComponents<AudioSource>().FirstOrDefault();
+        WheelJoint2D joint = go.GetComponents<WheelJoint2D>().FirstOrDefault();
         string sprite = sr != null ? (sr.sprite ? sr.sprite.name : "none") : tk != null ? tk.spriteName : "-";
         Console.WriteLine(name + " pos " + t.position + " scale " + t.localScale + " rot " + t.eulerAngles.z.ToString("0.00")
             + " active " + go.activeInHierarchy + " sprite " + sprite
@@ -142,6 +143,7 @@ static class Program
             + " material " + (sr != null ? sr.material.color.a.ToString("0.00") : "-")
             + " button " + (button != null ? button.enabled.ToString() : "-")
             + " collider " + (collider != null ? collider.enabled.ToString() : "-")
-            + (audio != null ? " playing " + audio.isPlaying : ""));
+            + (audio != null ? " playing " + audio.isPlaying : "")
+            + (joint != null ? " motor " + joint.motor.motorSpeed.ToString("0.00") : ""));
     }
 }
