@@ -14,8 +14,7 @@ static partial class SceneTable
         GameObject truck = Obj("Truck");
         truck.AddComponent<Rigidbody2D>();
         truck.AddComponent<WheelJoint2D>();
-        TruckDumper dumper = truck.AddComponent<TruckDumper>();
-        dumper.centerOfMass = Obj("CenterOfMass", 0, 0, "Truck").transform;
+        truck.AddComponent<TruckDumper>().centerOfMass = Obj("CenterOfMass", 0, 0, "Truck").transform;
         Obj("RollerTyre1").AddComponent<RollerCollision>();
         Named("tk2dCamera").AddComponent<SmoothFollow2D>().target = truck.transform;
         Button("OkBtn", "Scene", "", "Popupback");
