@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The hand sander's drag, added by GroundRod.SanderD and again by Sander2D. The targets are the
 /// spots the down arrow marks: "HandSanderSet1" while GameManager.Sand1 is set, then
-/// "HandSanderSet2" while Sand2 is set. Dropped on the spot, it sands it, removes itself and hands
+/// "HandSanderSet2" once Sand2 is set too. Dropped on the spot, it sands it, removes itself and hands
 /// on to GroundRod.SanderBM or Sander2BM.
 /// </summary>
 [RequireComponent(typeof(BoxCollider))]
@@ -49,14 +49,11 @@ public class DragGround : MonoBehaviour
             GameObject.Find("Front" + Random.Range(1, 8)).GetComponent<AudioSource>().Play();
             GameObject.Find("Task" + Random.Range(1, 12)).GetComponent<AudioSource>().Play();
             GameObject.Find(Set()).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-            // The first spot is done, so the second drag (Sand2) aims at the second spot.
-            if (GameManager.Instance.Sand1)
-            {
-                GameManager.Instance.Sand1 = false;
-                GameObject.Find("GroundRod").GetComponent<GroundRod>().SanderBM();
-            }
-            else if (GameManager.Instance.Sand2)
+            // Sand1 stays set after the first spot, so the later flag, Sand2, decides.
+            if (GameManager.Instance.Sand2)
                 GameObject.Find("GroundRod").GetComponent<GroundRod>().Sander2BM();
+            else if (GameManager.Instance.Sand1)
+                GameObject.Find("GroundRod").GetComponent<GroundRod>().SanderBM();
         }
     }
 
@@ -72,6 +69,6 @@ public class DragGround : MonoBehaviour
 
     string Set()
     {
-        return GameManager.Instance.Sand1 ? "HandSanderSet1" : "HandSanderSet2";
+        return GameManager.Instance.Sand2 ? "HandSanderSet2" : "HandSanderSet1";
     }
 }
