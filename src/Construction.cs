@@ -302,7 +302,7 @@ public class Construction : MonoBehaviour {
 	}
 	/// <summary>
 	/// Front counter above 8 ends the ground floor and sends the camera to the crane. At 5 the
-	/// camera pans right first. Unlike AgainD, AgainFrontMD does not clear the sanding flags.
+	/// camera pans right first.
 	/// </summary>
 	void NextFrontWallM(){
 		GameManager.Instance.Floor1FrontWallCounter++;
@@ -320,6 +320,8 @@ public class Construction : MonoBehaviour {
 		}
 	}
 	void AgainFrontMD(){
+		GameManager.Instance.SanderConstruction1Bowl = false;
+		GameManager.Instance.SanderConstruction1Wall = false;
 		ITween.Moves ("FrontWall" + GameManager.Instance.Floor1FrontWallCounter, -0.53f, -2.10f, 1, 0.5f, iTween.EaseType.easeOutElastic, "WallFrontDDrag",gameObject);
 	}
 	void CraneMove(){
