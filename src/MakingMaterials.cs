@@ -136,6 +136,7 @@ public class MakingMaterials : MonoBehaviour
     void ShowelD()
     {
         GameManager.Instance.Shovel1 = true;
+        GameManager.Instance.Shovel2 = false;
         downArrow(-8.82f, 0.18f);
         GameObject.Find("Shovel").AddComponent<DragMaterials>();
     }
