@@ -48,12 +48,6 @@ public class DragMaterials : MonoBehaviour
         {
             Set().GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.2F);
         }
-        // The children keep their order above the piece; BucketBM and ShovelBM set them again
-        // once the piece has done its step.
-        foreach (Transform child in transform)
-        {
-            child.gameObject.GetComponent<SpriteRenderer>().sortingOrder += 50 - Sort;
-        }
         gameObject.GetComponent<SpriteRenderer>().sortingOrder = 50;
     }
     void OnMouseDrag()
@@ -110,10 +104,6 @@ public class DragMaterials : MonoBehaviour
         if (Set() != null)
         {
             Set().GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-        }
-        foreach (Transform child in transform)
-        {
-            child.gameObject.GetComponent<SpriteRenderer>().sortingOrder -= 50 - Sort;
         }
         gameObject.GetComponent<SpriteRenderer>().sortingOrder = Sort;
         gameObject.transform.localPosition = Pos;
