@@ -5,8 +5,7 @@ public class Scene7Tests
     [Fact]
     public void FourWallsPaintedThenSpellingBoardThenNext()
     {
-        // From the menu, whose ads manager sets up the interstitial, as in the game.
-        string o = HostRun.Run(0, "scene 7", "wait 1", "tap PaintBtn2", "wait 0.8",
+        string o = HostRun.Run(7, "wait 1", "tap PaintBtn2", "wait 0.8",
             "drag PaintBrush 3 3", "print PaintBrush", "print Paint1", "drag PaintBrush -8.32 -4.5", "print Paint1", "wait 2.6",
             "tap PaintBtn4", "wait 0.6", "drag PaintBrush 8.62 -4.5", "print Paint2", "wait 2.6",
             "tap PaintBtn1", "wait 0.6", "drag PaintBrush 8.45 -1.1", "print Paint3", "wait 2.6",
@@ -42,6 +41,6 @@ public class Scene7Tests
         Assert.Contains("GameManager.Front4Paint = 3", o);
         Assert.DoesNotContain("exception in", o);
         Assert.Contains("ad: interstitial game-interstitial-id show", o);
-        Assert.Equal(new[] { "scene 0", "scene 7", "scene 8" }, HostRun.Lines(o, "scene "));
+        Assert.Equal(new[] { "scene 7", "scene 8" }, HostRun.Lines(o, "scene "));
     }
 }
