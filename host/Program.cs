@@ -69,7 +69,7 @@ static class Program
         }
     }
 
-    /// <summary>Add Component, with the inspector's FIELD=VALUE settings (a number, or an object's name for a Transform).</summary>
+    /// <summary>Add Component, with the inspector's FIELD=VALUE settings (a number, an enum's index, or an object's name for a Transform).</summary>
     static void Add(string[] w)
     {
         Type type = typeof(GameManager).Assembly.GetType(w[2]) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + w[2]);
@@ -80,7 +80,8 @@ static class Program
         {
             string[] kv = setting.Split('=');
             FieldInfo f = type.GetField(kv[0]);
-            f.SetValue(c, f.FieldType == typeof(Transform) ? Need(kv[1]).transform : Convert.ChangeType(F(kv[1]), f.FieldType));
+            f.SetValue(c, f.FieldType == typeof(Transform) ? Need(kv[1]).transform
+                : f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, (int)F(kv[1])) : Convert.ChangeType(F(kv[1]), f.FieldType));
         }
     }
 

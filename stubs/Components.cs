@@ -97,7 +97,6 @@ namespace UnityEngine
     {
         public Collision2D(GameObject other) { gameObject = other; }
         public GameObject gameObject { get; }
-        public Transform transform { get { return gameObject.transform; } }
     }
 
     public class Rigidbody2D : Component
@@ -110,7 +109,6 @@ namespace UnityEngine
     public struct JointMotor2D
     {
         public float motorSpeed;
-        public float maxMotorTorque;
     }
 
     public class WheelJoint2D : Behaviour

@@ -70,9 +70,7 @@ namespace UnityEngine
             components.Add(transform);
             Engine.objects.Add(this);
         }
-        public GameObject() : this("New Game Object") { }
 
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
@@ -142,10 +140,8 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() where T : Component { return gameObject.GetComponents<T>(); }
-        public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
     }
 
     public class Behaviour : Component

@@ -8,10 +8,11 @@ static partial class SceneTable
         Obj("ClassPaint").AddComponent<ClassPaint>();
         for (int a = 1; a <= 4; a++) Button("paint" + a, "ClassPaint", "", "PaintBrush").enabled = false;
         Button("NextBtn", "ClassPaint", "", "NextScene");
-        // Drop targets: the back wall under the arrow, the side walls on one line from the brush.
-        Obj("BackPaint", 0.09f, -1);
-        Obj("Side1Paint", -2, -1);
-        Obj("Side2Paint", -4, -0.24f);
-        Obj("BoardSet", 0.09f, 1.2f);
+        // Drop targets, hidden until painted or placed: the back wall under the arrow, the side walls
+        // on one line from the brush.
+        Hidden("BackPaint", 0.09f, -1);
+        Hidden("Side1Paint", -2, -1);
+        Hidden("Side2Paint", -4, -0.24f);
+        Hidden("BoardSet", 0.09f, 1.2f);
     }
 }
