@@ -67,6 +67,7 @@ public class Construction : MonoBehaviour {
 		GameObject.Find ("Roof3Set").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 		// Piece numbering starts at 1 because object names are built as "Mini1".."Mini4".
 		GameManager.Instance.MiniPartCount = 1;
+		GameManager.Instance.TopMiniPartCount = 1;
 		// Start resets every counter and flag it uses because they live on the GameManager
 		// singleton, which can still hold the values from an earlier play of this scene. The first
 		// back wall then slides in and its drag is enabled in WallDrag.
@@ -478,8 +479,7 @@ public class Construction : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// TopMiniPartCount is set to 1 in NextTopSideSet before the second top round. It is not reset
-	/// in Start.
+	/// TopMiniPartCount is set to 1 in Start, and again in NextTopSideSet before the second top round.
 	/// </summary>
 	void TopSmallPieceM(){
 		ITween.Moves ("Mini" + GameManager.Instance.TopMiniPartCount, -3.78f, -1.89f, 1, 0.5f, iTween.EaseType.easeOutElastic, "TopSmallPieceD",gameObject);

@@ -290,7 +290,7 @@ public class MakingMaterials : MonoBehaviour
         GameObject.Find("TaskP" + Random.Range(1, 18)).GetComponent<ParticleSystem>().Play();
         GameObject.Find("Front" + Random.Range(1, 8)).GetComponent<AudioSource>().Play();
         GameObject.Find("Task" + Random.Range(1, 12)).GetComponent<AudioSource>().Play();
-        ITween.Moves("Truck", -5.22f, -0.13f, 2f, 2f, iTween.EaseType.linear, "", gameObject);
+        ITween.Moves("Truck", -5.22f, -0.13f, 2f, 2f, iTween.EaseType.linear, "TruckStop", gameObject);
         for (int i = 1; i <= 4; i++)
         {
             GameObject.Find("Tyre" + i).transform.Rotate(new Vector3(0f, 0f, 0f));
@@ -301,6 +301,13 @@ public class MakingMaterials : MonoBehaviour
         // starts the sander step.
         ITween.Moves("tk2dCamera", 4.81f, 0f, 2f, 0.5f, iTween.EaseType.linear, "SandM", gameObject);
         Debug.Log("Nextbtn");
+    }
+    void TruckStop()
+    {
+        for (int i = 1; i <= 4; i++)
+        {
+            iTween.Stop(GameObject.Find("Tyre" + i));
+        }
     }
     void SandM()
     {

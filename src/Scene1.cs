@@ -492,7 +492,7 @@ public class Scene1 : MonoBehaviour
         // Runs every frame once DigScaler is set. It ends the round when the current pile's TopDig
         // has shrunk to 0.2 or less on x. DigScaler is cleared at the end of this block, so the
         // block fires only once per round.
-        if (GameObject.Find("TopDig"+GameManager.Instance.CounterAgain).transform.localScale.x <= 0.2f && DigScaler)
+        if (DigScaler && GameObject.Find("TopDig"+GameManager.Instance.CounterAgain).transform.localScale.x <= 0.2f)
         {
             // With RollerStop set, Stops() no longer pauses the camera or roller, so a late
             // release of a roller button cannot freeze the return trip.

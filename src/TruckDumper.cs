@@ -73,7 +73,7 @@ public class TruckDumper : MonoBehaviour {
 			else {
 				// Slope term example: on a 10° hill, 9.81 × sin(10°) × 80 ≈ 136, which is taken
 				// from an acceleration of ±500 per second.
-				motorBack.motorSpeed = Mathf.Clamp(motorBack.motorSpeed + (dir*accelerationRate - gravity * Mathf.Sin(slope * Mathf.PI / 180)*80) * Time.deltaTime, maxFwdSpeed, maxBwdSpeed);	
+				motorBack.motorSpeed = Mathf.Clamp(motorBack.motorSpeed - (dir*accelerationRate - gravity * Mathf.Sin(slope * Mathf.PI / 180)*80) * Time.deltaTime, maxFwdSpeed, maxBwdSpeed);	
 			}
 		}
 		if(dir==-1) {

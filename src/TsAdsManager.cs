@@ -71,6 +71,12 @@ public class TsAdsManager : MonoBehaviour {
 			AMInterstitialLoc = PSInterstitialID ;
 			AndroidUnityIDLoc = PSUnityID;
 			
+			#if UNITY_IOS
+			AMBannerLoc = APBannerID;
+			AMInterstitialLoc = APInterstitialID;
+			#endif
+			IOSUnityIDLoc = APUnityID;
+			AppleUrlLoc = AppleURL;
 
 			
 			GooglePackageLoc = GooglePackage;
@@ -116,6 +122,8 @@ public class TsAdsManager : MonoBehaviour {
 	public static void ShowAdmobInterstitial ()
 	{
 		interstitial.Show ();
+		// An interstitial shows once per load, so the next one is requested straight away.
+		InitializeAdmobInterstitial ();
 	}
 	
 	static AdRequest createAdRequest()

@@ -1,6 +1,6 @@
 // Plain stand-ins for the ad services (Google Mobile Ads, Unity Ads, Chartboost): each call prints
 // one line and shows nothing. Unity Ads is supported but never ready, so ShowUnityAd falls back
-// to the interstitial.
+// to the interstitial, which shows once per load.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -42,9 +42,10 @@ namespace GoogleMobileAds.Api
     public class InterstitialAd
     {
         readonly string id;
+        bool loaded;
         public InterstitialAd(string adUnitId) { id = adUnitId; Console.WriteLine("ad: interstitial " + id); }
-        public void LoadAd(AdRequest request) { Console.WriteLine("ad: interstitial " + id + " load, child-directed " + request.ChildDirected); }
-        public void Show() { Console.WriteLine("ad: interstitial " + id + " show"); }
+        public void LoadAd(AdRequest request) { loaded = true; Console.WriteLine("ad: interstitial " + id + " load, child-directed " + request.ChildDirected); }
+        public void Show() { Console.WriteLine("ad: interstitial " + id + (loaded ? " show" : " not loaded")); loaded = false; }
     }
 }
 

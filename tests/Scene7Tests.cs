@@ -43,4 +43,12 @@ public class Scene7Tests
         Assert.Contains("ad: interstitial game-interstitial-id show", o);
         Assert.Equal(new[] { "scene 7", "scene 8" }, HostRun.Lines(o, "scene "));
     }
+
+    [Fact]
+    public void TheInterstitialShowsAgainInALaterScene()
+    {
+        // Scene 7's ad falls back to the interstitial; scene 1's, on the next play, shows the one loaded after it.
+        string o = HostRun.Run(7, "tap NextBtn", "scene 1", "tap NextBtn");
+        Assert.Equal(2, HostRun.Lines(o, "ad: interstitial game-interstitial-id show").Length);
+    }
 }
