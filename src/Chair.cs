@@ -6,9 +6,6 @@ public class Chair : MonoBehaviour {
 
 	iTweens ITween = new iTweens();
 
-	public Chair() {
-	}
-
 	public void downArrow(float pX, float pY) {
 		GameObject.Find("Arrow").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 		// Any running tween and both arrow effect components are removed before a new

@@ -94,7 +94,6 @@ public class ClassPaint : MonoBehaviour
         // while the brush is out.
         for (int a = 1; a <= 4; a++)
         {
-            ButtonEffect Brt = GameObject.Find("paint" + a).GetComponent<ButtonEffect>();
             iTween.Stop(GameObject.Find("paint" + a));
             GameObject.Find("paint" + a).transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("paint" + a).GetComponent<tk2dButton>().enabled = false;
@@ -158,7 +157,6 @@ public class ClassPaint : MonoBehaviour
 
         for (int a = 1; a <= 4; a++)
         {
-            var Btn = GameObject.Find("paint" + a).GetComponent<ButtonEffect>();
             iTween.Stop(GameObject.Find("paint" + a));
             GameObject.Find("paint" + a).transform.localRotation = Quaternion.Euler(0, 0, 0);
             GameObject.Find("paint" + a).GetComponent<tk2dButton>().enabled = false;

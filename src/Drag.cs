@@ -151,7 +151,7 @@ public class Drag : MonoBehaviour
                             GameObject.Find("TaskP" + Random.Range(1, 18)).GetComponent<ParticleSystem>().Play();
                             GameObject.Find("Front" + Random.Range(1, 8)).GetComponent<AudioSource>().Play();
                             GameObject.Find("Task" + Random.Range(1, 12)).GetComponent<AudioSource>().Play();
-                            GameObject.Find("Door").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Texture/Scene11/door/Door" + GameManager.Instance.Doors) as Sprite;
+                            GameObject.Find("Door").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Texture/Scene11/door/Door" + GameManager.Instance.Doors);
                             GameObject.Find("Door").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                             GameObject.Find("DummyDoor").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                             GameObject.Find("Scene11").GetComponent<Scene11>().NextCam3Move();
