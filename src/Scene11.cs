@@ -355,28 +355,28 @@ public class Scene11 : MonoBehaviour
 	/// Ornament slots run from 1 to 6, chosen by DecoCounter. A counter outside that range saves
 	/// nothing, but the dummy still drops in.
 	/// </summary>
-	void DecoBtnChange (int DeocNum)
+	void DecoBtnChange (int DecoNum)
 	{
 
 		Debug.Log (GameManager.Instance.DecoCounter);
 		if (GameManager.Instance.DecoCounter == 1) {
 			Debug.Log ("YEs");
-			GameManager.Instance.Decos1 = DeocNum;
+			GameManager.Instance.Decos1 = DecoNum;
 		}
 		if (GameManager.Instance.DecoCounter == 2) {
-			GameManager.Instance.Decos2 = DeocNum;
+			GameManager.Instance.Decos2 = DecoNum;
 		}
 		if (GameManager.Instance.DecoCounter == 3) {
-			GameManager.Instance.Decos3 = DeocNum;
+			GameManager.Instance.Decos3 = DecoNum;
 		}
 		if (GameManager.Instance.DecoCounter == 4) {
-			GameManager.Instance.Decos4 = DeocNum;
+			GameManager.Instance.Decos4 = DecoNum;
 		}
 		if (GameManager.Instance.DecoCounter == 5) {
-			GameManager.Instance.Decos5 = DeocNum;
+			GameManager.Instance.Decos5 = DecoNum;
 		}
 		if (GameManager.Instance.DecoCounter == 6) {
-			GameManager.Instance.Decos6 = DeocNum;
+			GameManager.Instance.Decos6 = DecoNum;
 		}
 
 		if (DecoB) {
@@ -387,14 +387,14 @@ public class Scene11 : MonoBehaviour
 			GameObject.Find ("DummyDeco").transform.localPosition = new Vector3 (-0.34f, -5.59f, 10);
 
 			// Only ornament styles 1 to 3 have a sprite here.
-			if (DeocNum == 1) {
+			if (DecoNum == 1) {
 				GameObject.Find ("DummyDeco").GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("Texture/Scene11/top-win dow/top-small-window-1");
 			}
-			if (DeocNum == 2) {
+			if (DecoNum == 2) {
 				GameObject.Find ("DummyDeco").GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("Texture/Scene11/top-win dow/top-small-window-2");
 
 			}
-			if (DeocNum == 3) {
+			if (DecoNum == 3) {
 				GameObject.Find ("DummyDeco").GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("Texture/Scene11/top-win dow/top-small-window-3");
 
 			}

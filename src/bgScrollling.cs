@@ -15,9 +15,9 @@ public class bgScrollling : MonoBehaviour {
 	void Update() {
 		// Repeat keeps the offset in [0,1). For example, speed 0.25 at 6 s gives 0.5, and the
 		// texture wraps seamlessly.
-		float yc = Mathf.Repeat(Time.time * speed, 1);
-		Debug.Log("X1 :" + yc);
-		Vector2 offset = new Vector2(yc,0);
+		float offsetX = Mathf.Repeat(Time.time * speed, 1);
+		Debug.Log("X1 :" + offsetX);
+		Vector2 offset = new Vector2(offsetX,0);
 		// This writes to sharedMaterial, so every renderer using the material scrolls together and
 		// the change persists in the asset.
 		GetComponent<Renderer>().sharedMaterial.SetTextureOffset("_MainTex", offset);
