@@ -545,7 +545,7 @@ public class Construction : MonoBehaviour {
 		GameObject.Find ("Sander").AddComponent<DragConstruction> ();
 	}
 	/// <summary>
-	/// The first sanding spot on top front wall 1. SandersAgain5FrontD sends the player back to the
+	/// The first sanding spot on top front wall 1. SandersAgain2FrontD sends the player back to the
 	/// bowl for the second spot.
 	/// </summary>
 	public void TopSandsWallFront1Rect(){
